@@ -15,7 +15,7 @@ namespace BRARANO.WinCanTG09
     //-------------------------------------------------------------------------
 
     [Guid("A50F3BDD-7F73-4843-B9F9-DBFAB5EB59C1"), ComVisible(false)]
-    public interface IWinCanTG09
+    public interface IWinCanTG09Net
     {
         // Basics
 
@@ -148,7 +148,7 @@ namespace BRARANO.WinCanTG09
     [Guid("6DD0B61D-6951-4970-A8B0-22F6ACEF94D1"), ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [ProgId("WinCanTG09.WinCanTG09")]
-    public class WinCanTG09 : IWinCanTG09, IDisposable
+    public class WinCanTG09 : IWinCanTG09, IWinCanTG09Net, IDisposable
     {
         [Guid("7F0427E7-4EA8-4a28-BFAF-EC93C1873F99"), ComVisible(true)]
         public enum BRARANOObjects
