@@ -1158,9 +1158,8 @@ namespace BRARANO.WinCanTG09
             SerPort.RtsEnable = false;
             SerPort.ReadBufferSize = 100;
             SerPort.WriteBufferSize = 500;
-            SerPort.ReceivedBytesThreshold = 1;
-            SerPort.DiscardNull = false;
-            SerPort.ParityReplace = (byte)0x0;
+            // ReceivedBytesThreshold (1), DiscardNull (false) and ParityReplace (unused with Parity.None)
+            // stay at their defaults: Mono's SerialPort throws NotImplementedException on setting them.
 
             SerPort.Encoding = System.Text.Encoding.ASCII;
 
@@ -1997,9 +1996,8 @@ namespace BRARANO.WinCanTG09
                 oSP.RtsEnable = false;
                 oSP.ReadBufferSize = 100;
                 oSP.WriteBufferSize = 500;
-                oSP.ReceivedBytesThreshold = 1;
-                oSP.DiscardNull = false;
-                oSP.ParityReplace = (byte)0x0;
+                // ReceivedBytesThreshold (1), DiscardNull (false) and ParityReplace (unused with Parity.None)
+                // stay at their defaults: Mono's SerialPort throws NotImplementedException on setting them.
 
                 oSP.Encoding = System.Text.Encoding.ASCII;
 
