@@ -69,4 +69,19 @@ namespace WinCanTG09.Tests
             Assert.Equal(new[] { 999, 999, 999 }, new[] { iMajor, iMinor, iRevision });
         }
     }
+
+    public class clsWithoutDataIOPortTests : clsTG09TestBase
+    {
+        //--------------------------------------------------
+        // J4: Init with Data I/O while MultiUSB.dll is missing
+
+        [Fact]
+        public void InitWithDataIO_LibraryMissing_IsReported_TheTG09StillConnects()
+        {
+            Assert.Equal(BRARANO.WinCanTG09.WinCanTG09.RetCodes.ErrMuUSBDllMissing, m_TG09.Init(PORT, true));
+
+            Assert.True(m_TG09.IsConnected);
+            Assert.Equal("attribute 64 overlay 1 font 8", m_Port.Screen[19]);
+        }
+    }
 }
