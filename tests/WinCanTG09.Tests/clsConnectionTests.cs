@@ -123,30 +123,18 @@ namespace WinCanTG09.Tests
 
             m_TG09.ObjectSetPreText(TG09.BRARANOObjects.ObjDate, "X:");
             m_TG09.ReloadObjects();
-            Assert.Equal("D:", Settings(m_TG09).PreText);
+            Assert.Equal("D:", ObjectSettings(TG09.BRARANOObjects.ObjDate).PreText);
             m_TG09.Close();
 
             m_TG09 = new TG09();
             m_TG09.Init(PORT, false);
-            var Date = Settings(m_TG09);
+            var Date = ObjectSettings(TG09.BRARANOObjects.ObjDate);
             Assert.Equal(("D:", 2, 3, true, TG09.ScreenAttibutes.BlackWhite), (Date.PreText, Date.X, Date.Y, Date.Visible, Date.Attrib));
             Assert.Equal(TG09.ScreenAttibutes.WhiteBlack, m_TG09.DisplayGetAttribute());
             Assert.False(m_TG09.TimeHasSeconds);
             Assert.Equal(3, m_TG09.DistanceDecimalPlaces);
             Assert.Equal(sTable, m_TG09.Dist1TableName);
             Assert.StartsWith("  D:", m_Port.Screen[3]);
-        }
-
-        private static (string PreText, int X, int Y, bool Visible, TG09.ScreenAttibutes Attrib) Settings(TG09 TG09)
-        {
-            string sPreText, sPostText;
-            int iX, iY;
-            bool bVisible;
-            TG09.ScreenAttibutes Attrib;
-            double dFaktor, dOffset;
-
-            TG09.ObjectGetSettings(TG09.BRARANOObjects.ObjDate, out sPreText, out sPostText, out iX, out iY, out bVisible, out Attrib, out dFaktor, out dOffset);
-            return (sPreText, iX, iY, bVisible, Attrib);
         }
     }
 }

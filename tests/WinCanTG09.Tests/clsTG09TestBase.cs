@@ -20,6 +20,19 @@ namespace WinCanTG09.Tests
             m_Port = new clsTG09Port(PORT);
         }
 
+        protected (string PreText, int X, int Y, bool Visible, BRARANO.WinCanTG09.WinCanTG09.ScreenAttibutes Attrib, double Faktor, double Offset)
+            ObjectSettings(BRARANO.WinCanTG09.WinCanTG09.BRARANOObjects Obj)
+        {
+            string sPreText, sPostText;
+            int iX, iY;
+            bool bVisible;
+            BRARANO.WinCanTG09.WinCanTG09.ScreenAttibutes Attrib;
+            double dFaktor, dOffset;
+
+            m_TG09.ObjectGetSettings(Obj, out sPreText, out sPostText, out iX, out iY, out bVisible, out Attrib, out dFaktor, out dOffset);
+            return (sPreText, iX, iY, bVisible, Attrib, dFaktor, dOffset);
+        }
+
         public void Dispose()
         {
             m_TG09.Close();
