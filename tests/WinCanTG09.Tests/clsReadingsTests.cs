@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
 using BRARANO.MultiUSB;
 using Xunit;
 using TG09 = BRARANO.WinCanTG09.WinCanTG09;
@@ -43,6 +44,57 @@ namespace WinCanTG09.Tests
             m_TG09.DoTick();
             Assert.Equal(2, m_TG09.DistanceDecimalPlaces);
             Assert.Equal(" 12.35", m_Port.Screen[5].TrimEnd());
+        }
+
+        //--------------------------------------------------
+        // J9: speed from distance 1 per second, its magnitude capped at 99 with its sign
+
+        [Fact]
+        public void DoTick_SpeedIsCappedAt99_KeepingItsSign()
+        {
+            m_TG09.Init(PORT, false);
+            m_TG09.ObjectSetVisible(TG09.BRARANOObjects.ObjSpeed1, true);
+            m_TG09.SetPathlen1(0);
+            m_TG09.DoTick();
+
+            Thread.Sleep(1100);
+            m_TG09.SetPathlen1(-500);
+            m_TG09.DoTick();
+            Assert.Equal("-99.00", m_Port.Screen[13].TrimEnd());
+
+            Thread.Sleep(1100);
+            m_TG09.SetPathlen1(1000);
+            m_TG09.DoTick();
+            Assert.Equal("99.00", m_Port.Screen[13].TrimEnd());
+        }
+
+        //--------------------------------------------------
+        // J8: calibration of the distance and inclination objects from their Data I/O channel
+
+        [Fact]
+        public void ObjectGetSettings_CalibrationFromTheDataIOChannelOfEachObject()
+        {
+            string[] DataIOSettings = { "MUU_FAKTOR100", "2", "MUU_FAKTOR101", "3", "MUU_OFFSET101", "0.5", "MUU_FAKTOR6", "4" };
+            for (int i = 0; i < DataIOSettings.Length; i += 2)
+                Environment.SetEnvironmentVariable(DataIOSettings[i], DataIOSettings[i + 1]);
+            try
+            {
+                m_TG09.Init(PORT, true);
+                (double, double) Calibration(TG09.BRARANOObjects Obj)
+                {
+                    var Settings = ObjectSettings(Obj);
+                    return (Settings.Faktor, Settings.Offset);
+                }
+                Assert.Equal((2.0, 0.0), Calibration(TG09.BRARANOObjects.ObjDistance1));
+                Assert.Equal((3.0, 0.5), Calibration(TG09.BRARANOObjects.ObjDistance2));
+                Assert.Equal((4.0, 0.0), Calibration(TG09.BRARANOObjects.ObjInclinationL));
+                Assert.Equal((1.0, 0.0), Calibration(TG09.BRARANOObjects.ObjDate));
+            }
+            finally
+            {
+                for (int i = 0; i < DataIOSettings.Length; i += 2)
+                    Environment.SetEnvironmentVariable(DataIOSettings[i], null);
+            }
         }
 
         //--------------------------------------------------

@@ -1297,8 +1297,7 @@ namespace BRARANO.WinCanTG09
 
                 // Speed is computed about once per second from the raw USB path length, not the
                 // table value, in units per second. It is the average of this interval and the
-                // previous one, and its magnitude is capped at 99. A capped negative speed becomes
-                // +99.
+                // previous one, and its magnitude is capped at 99, keeping its sign.
                 if (iTick - m_lLastSpeedTick >= 1000)
                 {
                     if (m_bUseMultiUSB)
@@ -1311,7 +1310,7 @@ namespace BRARANO.WinCanTG09
 
                     m_dPathlen1SpeedLastIntervall = dLastIntervall;
 
-                    if (Math.Abs(gl) > 99) gl = 99;
+                    if (Math.Abs(gl) > 99) gl = 99 * Math.Sign(gl);
 
                     m_dDistStart = d;
                     m_lLastSpeedTick = iTick;
@@ -1435,14 +1434,14 @@ namespace BRARANO.WinCanTG09
             {
                 case BRARANOObjects.ObjDistance1:
                     Obj = ooDistance1;
-                    // 100 is the code used for path length, not an analog input number. Distance1
-                    // and Distance2 both map to it.
+                    // 100 and 101 are the codes used for path lengths A and B, not analog input
+                    // numbers. Distance1 shows path length A, Distance2 path length B.
                     MultiUSBAnalogChannel = 100; // Kode für PathlenA = 100
                     break;
 
                 case BRARANOObjects.ObjDistance2:
                     Obj = ooDistance2;
-                    MultiUSBAnalogChannel = 100; // Kode für PathlenB = 100
+                    MultiUSBAnalogChannel = MultiUSBApi.MUU_SETTINGS_PATHLENB; // Kode für PathlenB = 101
                     break;
 
                 case BRARANOObjects.ObjInclinationL:
