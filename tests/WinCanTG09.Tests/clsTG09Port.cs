@@ -11,7 +11,7 @@ namespace WinCanTG09.Tests
     /// </summary>
     sealed class clsTG09Port : IDisposable
     {
-        public static readonly string StubsBin = FindStubsBin();
+        private static readonly string StubsBin = FindStubsBin();
 
         private readonly string m_sPortName;
         private readonly string m_sScreenFile;
