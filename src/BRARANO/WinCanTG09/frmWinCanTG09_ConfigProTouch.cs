@@ -554,12 +554,15 @@ namespace BRARANO.WinCanTG09
 
         private void cmdDiscardChanges_Click(object sender, EventArgs e)
         {
-            // Reloading the stored objects leaves the object controls stale. Re-checking the first
-            // object refreshes them, but only when another object was selected; if it was already
-            // checked, no CheckedChanged fires.
+            // Reloading the stored objects leaves the object controls stale. Checking the first
+            // object refreshes them; if it was already checked, no CheckedChanged fires, so its
+            // handler is called here.
             oBOB4.ReloadObjects();
 
-            radBOBObjDist1.Checked = true;
+            if (radBOBObjDist1.Checked)
+                radBOBObjects_CheckedChanged(radBOBObjDist1, e);
+            else
+                radBOBObjDist1.Checked = true;
         }
 
         private void cboScreenAttrib_SelectedIndexChanged(object sender, EventArgs e)
