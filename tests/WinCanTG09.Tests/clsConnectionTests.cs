@@ -72,6 +72,7 @@ namespace WinCanTG09.Tests
             Assert.Equal(new[] { 1, 0, 0 }, new[] { iMajor, iMinor, iRevision });
             // The unit is of type 1; type 0 is stored for the next start.
             m_TG09.DevTypeMMU = 0;
+            Assert.Equal(0, m_TG09.DevTypeMMU);
             m_TG09.Close();
 
             m_TG09 = new TG09();

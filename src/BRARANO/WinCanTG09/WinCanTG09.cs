@@ -407,11 +407,15 @@ namespace BRARANO.WinCanTG09
         {
             get
             {
-                clsConfiguration Settings = null;
-                Settings = new clsConfiguration(clsConfiguration.enmLocations.AppPathApp, cSettingsFileName);
+                // The settings file is read only while no device type is set or read yet.
+                if (!m_DeviceTypeSet)
+                {
+                    clsConfiguration Settings = null;
+                    Settings = new clsConfiguration(clsConfiguration.enmLocations.AppPathApp, cSettingsFileName);
 
-                m_DeviceTypeMUU = Settings.GetInt(cSettingScrSection, cSettingDeviceTypeMMU, 1);
-                m_DeviceTypeSet = true;
+                    m_DeviceTypeMUU = Settings.GetInt(cSettingScrSection, cSettingDeviceTypeMMU, 1);
+                    m_DeviceTypeSet = true;
+                }
                 return m_DeviceTypeMUU;
             }
             set
