@@ -16,6 +16,8 @@ namespace MLUtilityLib
         [DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Ansi)]
         private static extern Int32 GetDefaultCommConfigA(string lpszName, out COMMCONFIG lpCC, ref int lpdwSize);
 
+        private const int ERROR_INSUFFICIENT_BUFFER = 122;
+
         public cMLUtilityLib()
         {
         }
@@ -32,21 +34,26 @@ namespace MLUtilityLib
 
             System.Collections.ArrayList alPorte = new System.Collections.ArrayList();
 
-            // The buffer size is passed in and may be rewritten by the call, so later iterations
-            // reuse whatever size the previous probe left.
+            // The buffer size is passed in and may be rewritten by the call, so it is set again
+            // for each probe.
             int size = Marshal.SizeOf(cc);
 
             //COM1 - COM20
             for (int i = 1; i <= 20; i++)
             {
                 strPortName = "COM" + i.ToString();
+                size = Marshal.SizeOf(cc);
                 // A nonzero return means the port has a default configuration and is taken as
-                // present.
+                // present, and so does a port whose configuration is larger than the buffer.
                 res = GetDefaultCommConfigA(strPortName, out cc, ref size);
                 if (res != 0)
                     alPorte.Add(i);
                 else
+                {
                     res = Marshal.GetLastWin32Error();
+                    if (res == ERROR_INSUFFICIENT_BUFFER)
+                        alPorte.Add(i);
+                }
             }
 
             // ArrayList holds boxed ints, so the typed overload of ToArray is needed to get an
@@ -66,9 +73,9 @@ namespace MLUtilityLib
             for (int i = 0; i < piPortArray.GetLength(0); i++)
             {
                 cbo.Items.Add(new cboItemObject("COM" + piPortArray[i].ToString(), piPortArray[i]));
-                // Index i matches the combo index only when the combo was empty before this call.
+                // The entry just added is the last one, whatever the combo held before this call.
                 if (piPortArray[i] == Default)
-                    cbo.SelectedIndex = i;
+                    cbo.SelectedIndex = cbo.Items.Count - 1;
             }
             // Falls back to the first entry when Default is absent, and leaves nothing selected
             // when no port was found.
