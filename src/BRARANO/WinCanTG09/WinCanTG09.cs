@@ -484,8 +484,10 @@ namespace BRARANO.WinCanTG09
                     {
                         clsLogging.WriteException(clsCore.enmClassTypes.Internal, CLASS_NAME, "Init", "", Ex);
                         // When the USB library is missing, the error is reported in rc, but
-                        // initialisation still continues over the serial port.
+                        // initialisation still continues over the serial port, with the values
+                        // set from outside instead of the USB ones.
                         rc = RetCodes.ErrMuUSBDllMissing;
+                        m_bUseMultiUSB = false;
                     }
                 }
 
