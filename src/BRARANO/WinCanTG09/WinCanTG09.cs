@@ -1068,17 +1068,16 @@ namespace BRARANO.WinCanTG09
 
             // Which is the next higher distance table entry?
             int i;
-            // Finds the first entry greater than NewPathlen. Index 0 or the last index means the
-            // value is below or above the table, and those cases are rejected.
-            for(i=0; i < m_distValues.GetLength(0) - 1; i++)
+            // Finds the first entry greater than NewPathlen. Index 0 means the value is below the
+            // table, and the length, reached without a break, that it is above the last entry;
+            // those cases are rejected.
+            for(i=0; i < m_distValues.GetLength(0); i++)
             {
                 if(m_distValues[i] > NewPathlen)
                     break;
             }
 
-            // i reaching the last index also covers values above every entry, because the loop
-            // stops there without a break.
-            if(i == 0 || i == m_distValues.GetLength(0) - 1)
+            if(i == 0 || i == m_distValues.GetLength(0))
             {
                 clsLogging.WriteMsg(clsLogging.enmMsgTypes.UseLimitationMsg, clsCore.enmClassTypes.Internal, CLASS_NAME, "SetPathlen1Abs", "New distance is out of range.");
                 return;
