@@ -728,12 +728,13 @@ namespace BRARANO.WinCanTG09
         {
             try
             {
-                // Text that does not parse, and any failure from the device call, are ignored
-                // without a message, and the distance stays unchanged.
+                // Text that does not parse, and any failure from the device call, leave the
+                // distance unchanged and are shown in a message.
                 oBOB4.SetPathlen1(double.Parse(txtNewDist.Text));
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
 
@@ -743,8 +744,9 @@ namespace BRARANO.WinCanTG09
             {
                 oBOB4.SetPathlen1Abs(double.Parse(txtNewDist.Text));
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
 
