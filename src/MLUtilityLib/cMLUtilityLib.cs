@@ -34,14 +34,14 @@ namespace MLUtilityLib
 
             System.Collections.ArrayList alPorte = new System.Collections.ArrayList();
 
-            // The buffer size is passed in and may be rewritten by the call, so it is set again
-            // for each probe.
-            int size = Marshal.SizeOf(cc);
+            int size;
 
             //COM1 - COM20
             for (int i = 1; i <= 20; i++)
             {
                 strPortName = "COM" + i.ToString();
+                // The buffer size is passed in and may be rewritten by the call, so it is set
+                // again for each probe.
                 size = Marshal.SizeOf(cc);
                 // A nonzero return means the port has a default configuration and is taken as
                 // present, and so does a port whose configuration is larger than the buffer.
