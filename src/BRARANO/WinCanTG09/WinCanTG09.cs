@@ -1441,7 +1441,7 @@ namespace BRARANO.WinCanTG09
                     Obj = ooDistance1;
                     // 100 and 101 are the codes used for path lengths A and B, not analog input
                     // numbers. Distance1 shows path length A, Distance2 path length B.
-                    MultiUSBAnalogChannel = 100; // Kode für PathlenA = 100
+                    MultiUSBAnalogChannel = MultiUSBApi.MUU_SETTINGS_PATHLENA; // Kode für PathlenA = 100
                     break;
 
                 case BRARANOObjects.ObjDistance2:
