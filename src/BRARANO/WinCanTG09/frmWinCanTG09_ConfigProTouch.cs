@@ -423,11 +423,11 @@ namespace BRARANO.WinCanTG09
                 int iPosX, iPosY;
                 bool bLocalVisible;
                 WinCanTG09.ScreenAttibutes ScreenAttrib;
-                double DummyMinVal, DummyMaxVal;
-                // The min and max values are read only because the call requires them; this form
+                double DummyFaktor, DummyOffset;
+                // The factor and offset are read only because the call requires them; this form
                 // does not use them.
                 oBOB4.ObjectGetSettings(m_ActiveBOB4Object, out strPreText, out strPostText, out iPosX, out iPosY, out bLocalVisible, out ScreenAttrib,
-                                        out DummyMinVal, out DummyMaxVal);
+                                        out DummyFaktor, out DummyOffset);
 
                 chkBOBObjVisible.Checked = bLocalVisible;
                 // Setting these boxes fires their TextChanged handlers, which write the same text
