@@ -413,7 +413,7 @@ namespace BRARANO.WinCanTG09
                     clsConfiguration Settings = null;
                     Settings = new clsConfiguration(clsConfiguration.enmLocations.AppPathApp, cSettingsFileName);
 
-                    m_DeviceTypeMUU = Settings.GetInt(cSettingScrSection, cSettingDeviceTypeMMU, 1);
+                    m_DeviceTypeMUU = Settings.GetInt(cSettingScrSection, cSettingDeviceTypeMUU, 1);
                     m_DeviceTypeSet = true;
                 }
                 return m_DeviceTypeMUU;
@@ -447,7 +447,7 @@ namespace BRARANO.WinCanTG09
                     // set by the caller before Init.
                     m_Settings = new clsConfiguration(clsConfiguration.enmLocations.AppPathApp, cSettingsFileName);
 
-                    m_DeviceTypeMUU = m_Settings.GetInt(cSettingScrSection, cSettingDeviceTypeMMU, 1);
+                    m_DeviceTypeMUU = m_Settings.GetInt(cSettingScrSection, cSettingDeviceTypeMUU, 1);
 
                     m_Settings = null;
                 }
@@ -599,7 +599,7 @@ namespace BRARANO.WinCanTG09
                     m_Settings.Set(cSettingScrSection, cSettingDist1Table, m_Dist1TableName);
                     m_Settings.Set(cSettingScrSection, cSettingDistDecimalPlaces, m_DistanceDecimalPlaces);
 
-                    m_Settings.Set(cSettingScrSection, cSettingDeviceTypeMMU, m_DeviceTypeMUU);
+                    m_Settings.Set(cSettingScrSection, cSettingDeviceTypeMUU, m_DeviceTypeMUU);
                 }
 
                 clsLogging.WriteMsg(clsLogging.enmMsgTypes.Startup, clsCore.enmClassTypes.Internal, CLASS_NAME, "SaveSettings", "End");
@@ -849,9 +849,9 @@ namespace BRARANO.WinCanTG09
             // the factor and offset from the interface. All others get 1 and 0.
             if (Channel >= 0 && m_bUseMultiUSB)
             {
-                System.Text.StringBuilder sbEU = new System.Text.StringBuilder();
-                System.Text.StringBuilder sbSF = new System.Text.StringBuilder();
-                MultiUSBApi.MUU_GetSettingsAnalogVB(Channel, out Faktor, out Offset, sbEU, sbSF);
+                System.Text.StringBuilder sbText = new System.Text.StringBuilder();
+                System.Text.StringBuilder sbUnit = new System.Text.StringBuilder();
+                MultiUSBApi.MUU_GetSettingsAnalogVB(Channel, out Faktor, out Offset, sbText, sbUnit);
             }
             else
             {
@@ -2211,7 +2211,7 @@ namespace BRARANO.WinCanTG09
 		float[] m_distValues;			// Tabellenwerte fuer Laenge 1 als float's; wie im File gefunden
 		float m_PulesPerTurn = 1.0f;	// Umdrehungen fuer 10 Meter; wie im File gefunden oder 1	
 		float m_Distance1Offset;		// Offset wenn Laenge1 gesetzt wird.
-        const string cSettingDeviceTypeMMU = "DeviceTypeMUU";
+        const string cSettingDeviceTypeMUU = "DeviceTypeMUU";
 
         string m_sDecSeparator = "";
 
