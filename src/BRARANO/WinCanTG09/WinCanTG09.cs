@@ -960,12 +960,12 @@ namespace BRARANO.WinCanTG09
                     return MultiUSBApi.MUU_GetPathlenAVB();
                 else
                 {
-                    // Table mode: the raw USB count is divided by m_PulesPerTurn to get turns,
+                    // Table mode: the raw USB count is divided by m_PulsesPerTurn to get turns,
                     // then the value is interpolated linearly between table entries. Example: with
                     // 100 pulses per turn and a raw count of 250, dist is 2.5 and the result lies
                     // halfway between m_distValues[2] and m_distValues[3].
                     float fUSBDist = (float)MultiUSBApi.MUU_GetPathlenAVB();
-                    float dist = fUSBDist/m_PulesPerTurn;     // now in [turns]
+                    float dist = fUSBDist/m_PulsesPerTurn;     // now in [turns]
                     int distLen = m_distValues.GetLength(0) - 1;
                     int count;
                     // Negative turns clamp to the first segment. Turns at or beyond the last entry
@@ -983,8 +983,8 @@ namespace BRARANO.WinCanTG09
                     }
                     float lower = m_distValues[count];
                     float upper = m_distValues[count + 1];
-                    float vraction = dist - count;  // distance between both tab entries
-                    float result = lower + (upper - lower) * vraction;
+                    float fraction = dist - count;  // distance between both tab entries
+                    float result = lower + (upper - lower) * fraction;
 
                     return result + m_Distance1Offset;
                 }
@@ -1088,8 +1088,8 @@ namespace BRARANO.WinCanTG09
             // Example: with entries 1.0 and 2.0 around a target of 1.5, and 100 pulses per turn at
             // i = 2, the result is 50 + 100 = 150 pulses.
             NewPathlen = NewPathlen - m_distValues[i-1];    // distance against next smaller value
-            double inc = NewPathlen*m_PulesPerTurn/(m_distValues[i] - m_distValues[i-1]);
-            inc += (i-1)*m_PulesPerTurn;
+            double inc = NewPathlen*m_PulsesPerTurn/(m_distValues[i] - m_distValues[i-1]);
+            inc += (i-1)*m_PulsesPerTurn;
             MultiUSBApi.MUU_SetPathlenAVB(inc);
         }
         
@@ -1145,13 +1145,13 @@ namespace BRARANO.WinCanTG09
         /// </returns>
         public int FindCOMPort()
         {
-            string[] ss;
+            string[] sPortNames;
             int FoundPort = 0;
 
-            ss = SerialPort.GetPortNames();
-            // At this point, ss includes all functional serial ports.
+            sPortNames = SerialPort.GetPortNames();
+            // At this point, sPortNames includes all functional serial ports.
 
-            int[] ssi = MLUtilityLib.cMLUtilityLib.EnumComPorts();
+            int[] piPortArray = MLUtilityLib.cMLUtilityLib.EnumComPorts();
 
             SerialPort SerPort = new SerialPort();
             SerPort.BaudRate = 115200;
@@ -1170,18 +1170,18 @@ namespace BRARANO.WinCanTG09
 
             // Probing stops at the first port that answers. Each port gets about 100 ms, five
             // reads spaced 20 ms apart, to report PAL or NTSC.
-            for (int i = 0; ((i < ssi.Length) && (FoundPort == 0)); i++)
+            for (int i = 0; ((i < piPortArray.Length) && (FoundPort == 0)); i++)
             {
                 string Response = "";
                 int PortNum = 0;
 
                 try
                 {
-                    PortNum=ssi[i];
+                    PortNum=piPortArray[i];
                     clsLogging.WriteMsg(clsLogging.enmMsgTypes.Development, clsCore.enmClassTypes.Internal, CLASS_NAME, "FindTG09SerPort", "Checking Port " + PortNum.ToString());
 
                     // Port oeffnen
-                    SerPort.PortName = "COM" + ssi[i].ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    SerPort.PortName = "COM" + piPortArray[i].ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                     SerPort.Open();
                     SerPort.DiscardInBuffer();
@@ -1280,8 +1280,8 @@ namespace BRARANO.WinCanTG09
 
 				// The time string is rebuilt at most once per tick-second, and only when the
 				// wall-clock second has changed.
-				int iDummy=(System.Environment.TickCount & 0x7fffffff)/1000;
-				if(iLastTimeTick!=iDummy)
+				int iTimeTick=(System.Environment.TickCount & 0x7fffffff)/1000;
+				if(iLastTimeTick!=iTimeTick)
 				{
 					System.DateTime dt=System.DateTime.Now;
 					if(iLastTimeSecond!=dt.Second)
@@ -1293,7 +1293,7 @@ namespace BRARANO.WinCanTG09
 
                         iLastTimeSecond=dt.Second;
                     }
-					iLastTimeTick=iDummy;
+					iLastTimeTick=iTimeTick;
 				}
 
 
@@ -1311,20 +1311,20 @@ namespace BRARANO.WinCanTG09
                         d = m_dDist1FromExtern;
 
                     double dLastIntervall = (d - m_dDistStart) / (iTick - m_lLastSpeedTick) * 1000;
-                    double gl = (m_dPathlen1SpeedLastIntervall + dLastIntervall) / 2;
+                    double dSpeed = (m_dPathlen1SpeedLastIntervall + dLastIntervall) / 2;
 
                     m_dPathlen1SpeedLastIntervall = dLastIntervall;
 
-                    if (Math.Abs(gl) > 99) gl = 99 * Math.Sign(gl);
+                    if (Math.Abs(dSpeed) > 99) dSpeed = 99 * Math.Sign(dSpeed);
 
                     m_dDistStart = d;
                     m_lLastSpeedTick = iTick;
 
-                    if (dLastSpeed != gl)
+                    if (dLastSpeed != dSpeed)
                     {
-                        ooSpeed1.sValue = string.Format("{0,4:0.00}", gl);
+                        ooSpeed1.sValue = string.Format("{0,4:0.00}", dSpeed);
 
-                        dLastSpeed = gl;
+                        dLastSpeed = dSpeed;
                     }
                     
                 }
@@ -1379,7 +1379,7 @@ namespace BRARANO.WinCanTG09
                 // starts at zero turns. Any parse failure turns table mode off and leaves the old
                 // table in place.
                 content = System.IO.File.ReadAllLines(fileName);
-                m_PulesPerTurn = float.Parse(ReplaceDecimalSeparator(content[0]));
+                m_PulsesPerTurn = float.Parse(ReplaceDecimalSeparator(content[0]));
                 values = new float[content.Length];
                 values[0] = 0;		    // set first element to zero
                 for (int i = 1; i < content.Length; i++) 
@@ -2209,7 +2209,7 @@ namespace BRARANO.WinCanTG09
 		string m_Dist1TableName;		// Tabellenname fuer DI1 (oder leer)
 		bool m_useDistTable = false;	// trifft zu, wenn distValues gueltig ist.
 		float[] m_distValues;			// Tabellenwerte fuer Laenge 1 als float's; wie im File gefunden
-		float m_PulesPerTurn = 1.0f;	// Umdrehungen fuer 10 Meter; wie im File gefunden oder 1	
+		float m_PulsesPerTurn = 1.0f;	// Umdrehungen fuer 10 Meter; wie im File gefunden oder 1	
 		float m_Distance1Offset;		// Offset wenn Laenge1 gesetzt wird.
         const string cSettingDeviceTypeMUU = "DeviceTypeMUU";
 
