@@ -410,8 +410,7 @@ namespace BRARANO.WinCanTG09
                 // The settings file is read only while no device type is set or read yet.
                 if (!m_DeviceTypeSet)
                 {
-                    clsConfiguration Settings = null;
-                    Settings = new clsConfiguration(clsConfiguration.enmLocations.AppPathApp, cSettingsFileName);
+                    clsConfiguration Settings = new clsConfiguration(clsConfiguration.enmLocations.AppPathApp, cSettingsFileName);
 
                     m_DeviceTypeMUU = Settings.GetInt(cSettingScrSection, cSettingDeviceTypeMUU, 1);
                     m_DeviceTypeSet = true;

@@ -105,7 +105,7 @@ namespace BRARANO.WinCanTG09
 
                 chkUTF8Coding.Checked = oBOB4.UseUTF8Coding;
 
-                updnDistDecimalPlaces.Value = (decimal)oBOB4.DistanceDecimalPlaces;
+                updnDistDecimalPlaces.Value = oBOB4.DistanceDecimalPlaces;
                 lblDist1TableName.Text = Path.GetFileName(oBOB4.Dist1TableName);
                 // Checking the first object triggers the load of its settings into the object
                 // controls.
@@ -180,7 +180,7 @@ namespace BRARANO.WinCanTG09
 
                     chkUTF8Coding.Checked = oBOB4.UseUTF8Coding;
 
-                    updnDistDecimalPlaces.Value = (decimal)oBOB4.DistanceDecimalPlaces;
+                    updnDistDecimalPlaces.Value = oBOB4.DistanceDecimalPlaces;
                     lblDist1TableName.Text = Path.GetFileName(oBOB4.Dist1TableName);
 
                     break;
@@ -350,10 +350,10 @@ namespace BRARANO.WinCanTG09
 
             // The int cast truncates, so a marker anywhere inside a cell's pixel span maps to that
             // cell.
-            fPosX = ((float)((int)(radMoveObject.Left / fFactorX)));
+            fPosX = (int)(radMoveObject.Left / fFactorX);
             fFactorY = (pnlMoveObject.Height - radMoveObject.Height) / (oBOB4.ScreenHeight - 1f);
 
-            fPosY = ((float)((int)(radMoveObject.Top / fFactorY)));
+            fPosY = (int)(radMoveObject.Top / fFactorY);
 
             oBOB4.ObjectSetPos(m_ActiveBOB4Object, (int)fPosX, (int)fPosY);
             lblCoord.Text = ((int)fPosX).ToString() + " x " + ((int)fPosY).ToString();
