@@ -369,7 +369,7 @@ namespace BRARANO.WinCanTG09
         [DispId(19)]
         bool TimeHasSeconds
         {
-            // The getter and setter share dispatch id 20, told apart by property-get and
+            // The getter and setter share dispatch id 19, told apart by property-get and
             // property-put calls.
             get;
             // Removing the setter would break callers that assign the value, even though the
